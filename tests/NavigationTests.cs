@@ -3,7 +3,7 @@ using GALREVAN.Identity.DB;
 using GALREVAN.Identity.Entities.Enums;
 using Xunit;
 
-#pragma warning disable CS0618 // RightCode is the column that the job maps
+#pragma warning disable CS0618 // RightCode is the mapped column that these tests read and write
 
 namespace GALREVAN.Security.Tests;
 
